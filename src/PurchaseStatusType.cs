@@ -1,0 +1,9 @@
+namespace Sellerix.Purchases.Global.Common.Enums
+{
+    public enum PurchaseStatusType
+    {
+        Pending,
+        Completed,
+        Failed
+    }
+}
