@@ -10,7 +10,7 @@ namespace Sellerix.Purchases.DAL.Models
     public class CustomSetting
     {
         [Key]
-        [DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.None)]
+        [DatabaseGenerated(DatabaseGeneratedOption.None)]
         public byte Key { get; set; }
         [CanBeNull]
         public string Value { get; set; }

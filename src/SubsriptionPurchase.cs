@@ -10,9 +10,9 @@ namespace Sellerix.Purchases.DAL.Models
     /// </summary>
     public class SubsriptionPurchase
     {
-        [Key][Column(Order = 0)][DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.None)]
+        [Key][Column(Order = 0)][DatabaseGenerated(DatabaseGeneratedOption.None)]
         public long UserId { get; set; }
-        [Key][Column(Order = 1)][DatabaseGenerated(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.None)]
+        [Key][Column(Order = 1)][DatabaseGenerated(DatabaseGeneratedOption.None)]
         public long PurchaseId { get; set; }
         public int ExpiredAt { get; set; }
         [ForeignKey(nameof(PurchaseId))]
